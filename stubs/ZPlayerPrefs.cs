@@ -15,7 +15,7 @@ public static class ZPlayerPrefs
     static byte[] key;
 
     static string FilePath => Environment.GetEnvironmentVariable("ZPLAYERPREFS_FILE")
-        ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "VillageIdle", "prefs.dat");
+        ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "VillageIdle", "prefs.dat");
 
     /// <summary>Makes the key and reads the saved values; a missing or unreadable file means a new game.</summary>
     public static void Initialize(string password, string salt)
@@ -77,6 +77,6 @@ public static class ZPlayerPrefs
     public static void DeleteAll()
     {
         values.Clear();
-        File.Delete(FilePath);
+        if (File.Exists(FilePath)) File.Delete(FilePath);
     }
 }

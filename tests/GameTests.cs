@@ -14,7 +14,7 @@ using Xunit;
 /// </summary>
 public class GameTests : IDisposable
 {
-    readonly string save = Path.Combine(Path.GetTempPath(), "village-idle-test-" + Guid.NewGuid() + ".dat");
+    readonly string save = Path.Combine(Path.GetTempPath(), "village-idle-test-" + Guid.NewGuid(), "prefs.dat");
     readonly StringWriter output = new StringWriter();
 
     public GameTests()
@@ -24,7 +24,10 @@ public class GameTests : IDisposable
         Host.Start();
     }
 
-    public void Dispose() => File.Delete(save);
+    public void Dispose()
+    {
+        if (Directory.Exists(Path.GetDirectoryName(save))) Directory.Delete(Path.GetDirectoryName(save), true);
+    }
 
     static T Get<T>() where T : Component => GameObject.Find(typeof(T).Name).GetComponent<T>();
 
@@ -232,6 +235,10 @@ public class GameTests : IDisposable
     [Fact]
     public void ResetStartsANewGameAlsoAtTheNextStart()
     {
+        Get<GameHandler>().coins = 555;
+        Run("open menu", "click Reset");
+        Assert.Equal(100, Get<GameHandler>().coins);
+
         Get<GameHandler>().coins = 555;
         Run("quit");
         Host.Start();
