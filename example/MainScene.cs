@@ -47,6 +47,7 @@ public static class MainScene
         foreach (MonoBehaviour script in new MonoBehaviour[] { saveLoad, game, gather, craft, train, expedition }) Texts(script, script.gameObject);
         Texts(shop, shopPanel);
         Texts(dungeon, dungeonPanel);
+        saveLoad.saveText.text = "Game Saved";
         saveLoad.saveText.gameObject.SetActive(false);
 
         saveLoad.gameHandler = game;
@@ -92,6 +93,12 @@ public static class MainScene
         shop.privateOBJ = new List<GameObject>(new GameObject[Upgrades.Length]);
         shop.selfGatherTime = 10;
         foreach (string upgrade in Upgrades) Button(shopPanel, upgrade, shop.ShopClick).tag = upgrade;
+        // The self-gather labels' words, set in the scene in Unity: the upgrade's name and a new game's price.
+        for (int i = 3; i < Upgrades.Length; i++)
+        {
+            Text label = (Text)typeof(ShopHandler).GetField("selfGather" + Upgrades[i].Substring("Self Gather ".Length).Replace(" ", "") + "Text").GetValue(shop);
+            label.text = Upgrades[i] + "\nCost: 1000 Coins";
+        }
 
         expedition.trainHandler = train;
         expedition.gatherHandler = gather;
