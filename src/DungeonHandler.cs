@@ -121,9 +121,9 @@ public class DungeonHandler : MonoBehaviour
 
             countToNextFloor += 1;
 
-            // The counter goes past 3 before it resets, so a floor takes four kills even though
-            // the label shows "/3".
-            if(countToNextFloor > 3)
+            // The counter resets on reaching 3, so a floor takes three kills, as the label's "/3"
+            // shows.
+            if(countToNextFloor >= 3)
             {
                 countToNextFloor = 0;
                 floorCount+=1;
@@ -233,7 +233,9 @@ public class DungeonHandler : MonoBehaviour
         for(var i = 0; i < monsterAtk.Count;i++ )
         {
             ZPlayerPrefs.SetFloat("Monster Attack " + i, monsterAtk[i]);
-            ZPlayerPrefs.SetFloat("Monster HP " + i, monsterHP[i]);
+            // The monster in the fight holds its rolled, damaged HP in the list, so its base HP is
+            // saved from tempMonsterHP.
+            ZPlayerPrefs.SetFloat("Monster HP " + i, (i == pos && !showMonster) ? tempMonsterHP : monsterHP[i]);
         }
         
         ZPlayerPrefs.SetInt("Floor Count", floorCount);

@@ -172,9 +172,9 @@ public class ExpeditionHandler : MonoBehaviour
         
             if(result <= explorerCoinWinPercentage)
             {
-                // The integer Random.Range leaves out its upper bound. With the defaults 1 and 2,
-                // the coin reward is always 1.
-                explorerCoinReward = Random.Range(minCoinReward,maxCoinReward);
+                // The integer Random.Range leaves out its upper bound, so one is added to it. With
+                // the defaults 1 and 2, the coin reward is 1 or 2.
+                explorerCoinReward = Random.Range(minCoinReward,maxCoinReward + 1);
                 explorerCoin += explorerCoinReward;
                 rewardText.text += "Explorer Coins: " + explorerCoinReward + " Explorer Coins - ";
             } else {
@@ -183,7 +183,7 @@ public class ExpeditionHandler : MonoBehaviour
 
             if(result <= populationWinPercentage)
             {
-                populationReward = Random.Range(minPopReward,maxPopReward);
+                populationReward = Random.Range(minPopReward,maxPopReward + 1);
                 gameHandler.villageCount += populationReward;
                 rewardText.text += "Population: " + populationReward+ " Population\n\n";
             } else {

@@ -168,7 +168,7 @@ public class TrainHandler : MonoBehaviour {
 		trainCount += 1;
 
 
-		GameObject.Find("SoundManager").GetComponent<SoundManager>().PlayError();
+		GameObject.Find("SoundManager").GetComponent<SoundManager>().PlayClick();
 	}
 	//------------------------------
 

@@ -159,8 +159,8 @@ public class GameTests : IDisposable
         expedition.populationWinChance = 100;
         Run("click Get Rewards");
         Assert.Equal(0, expedition.stackCount);
-        Assert.Equal(1, expedition.explorerCoin);
-        Assert.InRange(game.villageCount, 24, 27);
+        Assert.InRange(expedition.explorerCoin, 1, 2);
+        Assert.InRange(game.villageCount, 24, 28);
         Assert.True(Open("Reward"));
 
         train.armyCount[6] = 5;
@@ -205,6 +205,12 @@ public class GameTests : IDisposable
         Run("click Dungeon Attack");
         Assert.Equal(0, dungeon.gameOverBool);
         Assert.True(Open("Game Over"));
+
+        // The game-over save keeps the base HP of the monster in the fight (5 in a new game), not
+        // the HP the fight left it with; the others' base HP was set to 1000 above.
+        Host.Start();
+        Assert.True(Open("Game Over"));
+        Assert.Equal(new float[] { 5, 1000, 1000 }, Enumerable.Range(0, 3).Select(i => ZPlayerPrefs.GetFloat("Monster HP " + i)).OrderBy(hp => hp));
     }
 
     [Fact]
@@ -280,22 +286,22 @@ public class GameTests : IDisposable
     }
 
     [Fact]
-    public void FloorsTakeFourKillsAndMonstersGrowAtTensAndTwentiesWithinTheirCaps()
+    public void FloorsTakeThreeKillsAndMonstersGrowAtTensAndTwentiesWithinTheirCaps()
     {
         DungeonHandler dungeon = Get<DungeonHandler>();
         CraftHandler craft = Get<CraftHandler>();
         dungeon.armyCount = 1;
         dungeon.armyAtk = 1000000;
         Run("open dungeon");
-        Attack(3);
+        Attack(2);
         Assert.Equal(2, dungeon.floorCount);
-        Attack(3);
+        Attack(2);
         Assert.Equal(2, dungeon.floorCount);
         Attack(1);
         Assert.Equal(3, dungeon.floorCount);
 
         dungeon.floorCount = 9;
-        Attack(4);
+        Attack(3);
         Assert.Equal(10, dungeon.floorCount);
         Assert.Equal(21, dungeon.monsterProbabilityToAttack);
         Assert.Equal(2, dungeon.monsterCoin);
@@ -303,7 +309,7 @@ public class GameTests : IDisposable
 
         for (int i = 0; i < dungeon.monsterAtk.Count; i++) dungeon.monsterAtk[i] = 10;
         dungeon.floorCount = 19;
-        Attack(4);
+        Attack(3);
         Assert.Equal(22, dungeon.monsterProbabilityToAttack);
         Assert.Equal(3, dungeon.monsterCoin);
         Assert.Equal(3, craft.potionPower);
@@ -312,7 +318,7 @@ public class GameTests : IDisposable
         craft.potionPower = 50;
         dungeon.monsterProbabilityToAttack = 100;
         dungeon.floorCount = 39;
-        Attack(4);
+        Attack(3);
         Assert.Equal(40, dungeon.floorCount);
         Assert.Equal(50, craft.potionPower);
         Assert.Equal(100, dungeon.monsterProbabilityToAttack);
