@@ -189,7 +189,7 @@ public class DungeonHandler : MonoBehaviour
 
                 // Each point of damage removes one soldier and adds one injured soldier, so a
                 // potion can later bring back soldiers lost this way.
-                armyCount -= (int) monsterDamageDone;
+                armyCount -= monsterDamageDone;
 
                 if(armyCount <= 0)
                 {

@@ -300,35 +300,35 @@ public class ShopHandler : MonoBehaviour {
     /// its default.
     /// </summary>
     public void Save() {
-        ZPlayerPrefs.SetInt("Decrease Gathering Time Cost", (int)decreaseGatheringTimeCost);
-        ZPlayerPrefs.SetInt("Decrease Crafting Time Cost", (int)decreaseCraftingTimeCost);
-        ZPlayerPrefs.SetInt("Increase Village Size Cost", (int)increaseVillageSizeCost);
+        ZPlayerPrefs.SetInt("Decrease Gathering Time Cost", decreaseGatheringTimeCost);
+        ZPlayerPrefs.SetInt("Decrease Crafting Time Cost", decreaseCraftingTimeCost);
+        ZPlayerPrefs.SetInt("Increase Village Size Cost", increaseVillageSizeCost);
 
-        ZPlayerPrefs.SetInt("Self Gather Meat Cost", (int)selfGatherMeatCost);
-        ZPlayerPrefs.SetInt("Self Gather Animal Hide Cost", (int)selfGatherAnimalHideCost);
-        ZPlayerPrefs.SetInt("Self Gather Bone Cost", (int)selfGatherBoneCost);
-        ZPlayerPrefs.SetInt("Self Gather Herbs Cost", (int)selfGatherHerbsCost);
-        ZPlayerPrefs.SetInt("Self Gather Water Cost", (int)selfGatherWaterCost);
-        ZPlayerPrefs.SetInt("Self Gather Salt Cost", (int)selfGatherSaltCost);
-        ZPlayerPrefs.SetInt("Self Gather Stone Cost", (int)selfGatherStoneCost);
-        ZPlayerPrefs.SetInt("Self Gather Metal Cost", (int)selfGatherMetalCost);
-        ZPlayerPrefs.SetInt("Self Gather Wood Cost", (int)selfGatherWoodCost);
+        ZPlayerPrefs.SetInt("Self Gather Meat Cost", selfGatherMeatCost);
+        ZPlayerPrefs.SetInt("Self Gather Animal Hide Cost", selfGatherAnimalHideCost);
+        ZPlayerPrefs.SetInt("Self Gather Bone Cost", selfGatherBoneCost);
+        ZPlayerPrefs.SetInt("Self Gather Herbs Cost", selfGatherHerbsCost);
+        ZPlayerPrefs.SetInt("Self Gather Water Cost", selfGatherWaterCost);
+        ZPlayerPrefs.SetInt("Self Gather Salt Cost", selfGatherSaltCost);
+        ZPlayerPrefs.SetInt("Self Gather Stone Cost", selfGatherStoneCost);
+        ZPlayerPrefs.SetInt("Self Gather Metal Cost", selfGatherMetalCost);
+        ZPlayerPrefs.SetInt("Self Gather Wood Cost", selfGatherWoodCost);
 
-        ZPlayerPrefs.SetInt("Decrease Gathering Time Count", (int)decreaseGatheringTimeCount);
-        ZPlayerPrefs.SetInt("Decrease Crafting Time Count", (int)decreaseCraftingTimeCount);
-        ZPlayerPrefs.SetInt("Increase Village Size Count", (int)increaseVillageSizeCount);
+        ZPlayerPrefs.SetInt("Decrease Gathering Time Count", decreaseGatheringTimeCount);
+        ZPlayerPrefs.SetInt("Decrease Crafting Time Count", decreaseCraftingTimeCount);
+        ZPlayerPrefs.SetInt("Increase Village Size Count", increaseVillageSizeCount);
 
-        ZPlayerPrefs.SetInt("Self Gather Meat Bool", (int)selfGatherMeatBool);
-        ZPlayerPrefs.SetInt("Self Gather Animal Hide Bool", (int)selfGatherAnimalHideBool);
-        ZPlayerPrefs.SetInt("Self Gather Bone Bool", (int)selfGatherBoneBool);
-        ZPlayerPrefs.SetInt("Self Gather Herbs Bool", (int)selfGatherHerbsBool);
-        ZPlayerPrefs.SetInt("Self Gather Water Bool", (int)selfGatherWaterBool);
-        ZPlayerPrefs.SetInt("Self Gather Salt Bool", (int)selfGatherSaltBool);
-        ZPlayerPrefs.SetInt("Self Gather Stone Bool", (int)selfGatherStoneBool);
-        ZPlayerPrefs.SetInt("Self Gather Metal Bool", (int)selfGatherMetalBool);
-        ZPlayerPrefs.SetInt("Self Gather Wood Bool", (int)selfGatherWoodBool);
+        ZPlayerPrefs.SetInt("Self Gather Meat Bool", selfGatherMeatBool);
+        ZPlayerPrefs.SetInt("Self Gather Animal Hide Bool", selfGatherAnimalHideBool);
+        ZPlayerPrefs.SetInt("Self Gather Bone Bool", selfGatherBoneBool);
+        ZPlayerPrefs.SetInt("Self Gather Herbs Bool", selfGatherHerbsBool);
+        ZPlayerPrefs.SetInt("Self Gather Water Bool", selfGatherWaterBool);
+        ZPlayerPrefs.SetInt("Self Gather Salt Bool", selfGatherSaltBool);
+        ZPlayerPrefs.SetInt("Self Gather Stone Bool", selfGatherStoneBool);
+        ZPlayerPrefs.SetInt("Self Gather Metal Bool", selfGatherMetalBool);
+        ZPlayerPrefs.SetInt("Self Gather Wood Bool", selfGatherWoodBool);
 
-        ZPlayerPrefs.SetInt("Coin Spent", (int)coinSpent);
+        ZPlayerPrefs.SetInt("Coin Spent", coinSpent);
 
         ZPlayerPrefs.Save();
     }

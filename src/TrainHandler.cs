@@ -113,7 +113,7 @@ public class TrainHandler : MonoBehaviour {
 		{
 			// The clicked button's tag must equal a descriptionTag entry. canITrain stops a second
 			// training from starting while one runs.
-			if (descriptionTag[i].ToString() == gameOBJ.tag.ToString() && canITrain) {
+			if (descriptionTag[i] == gameOBJ.tag && canITrain) {
 				StartCoroutine (waitTime (trainTime, gameOBJ, i));
 			}
 		}
@@ -131,7 +131,7 @@ public class TrainHandler : MonoBehaviour {
 		enabled = false;
 		canITrain = false;
 		descriptionText = trainOBJList [pos].GetComponentInChildren<Text> ();
-		backupText =  trainOBJList [pos].GetComponentInChildren<Text> ().text.ToString ();
+		backupText =  trainOBJList [pos].GetComponentInChildren<Text> ().text;
 
 		// Each of the four stages waits a quarter of the time, so a trainTime of 10 gives 2.5
 		// seconds per stage.
@@ -139,16 +139,16 @@ public class TrainHandler : MonoBehaviour {
 
 		gameOBJ.GetComponent<Button>().interactable = false;
 
-		descriptionText.text = gameOBJ.tag.ToString() + "\nGearing up";
+		descriptionText.text = gameOBJ.tag + "\nGearing up";
 		yield return new WaitForSeconds (timeDivided);
 
-		descriptionText.text = gameOBJ.tag.ToString() + "\nTraining with Master";
+		descriptionText.text = gameOBJ.tag + "\nTraining with Master";
 		yield return new WaitForSeconds (timeDivided);
 
-		descriptionText.text = gameOBJ.tag.ToString() + "\nOvercoming the Master";
+		descriptionText.text = gameOBJ.tag + "\nOvercoming the Master";
 		yield return new WaitForSeconds (timeDivided);
 
-		descriptionText.text = gameOBJ.tag.ToString() + "\nGetting ready";
+		descriptionText.text = gameOBJ.tag + "\nGetting ready";
 		yield return new WaitForSeconds (timeDivided);
 
 		gameOBJ.GetComponent<Button> ().interactable = true;	
@@ -184,7 +184,7 @@ public class TrainHandler : MonoBehaviour {
 			strs = descriptionTag[i].Split (' ');
 			// Each tag must contain a space, and the word after the first space is shown, so
 			// "Train Explorer" lists as "Explorer". A tag with no space throws here.
-			panelText.text = panelText.text + strs[1].ToString () + ": " + armyCount[i] + "\n------\n";
+			panelText.text = panelText.text + strs[1] + ": " + armyCount[i] + "\n------\n";
 		}
 	}
 	//------------------------------
