@@ -529,7 +529,6 @@ public class CraftHandler : MonoBehaviour {
         // running, so this wait still finishes and re-enables the component.
         enabled = false;
         canICraft = false;
-        Text backupText = descriptionText;
         // The wait is split into four equal steps, one for each stage of the dots. With the
         // default craftTime of 10, each step is 2.5 seconds.
         float timeDivided = time / 4;
@@ -547,7 +546,6 @@ public class CraftHandler : MonoBehaviour {
         // The button is unlocked before the backend flags are reset. Nothing else runs between
         // these lines, so the order makes no difference within this frame.
         gameOBJ.GetComponent<Button>().interactable = true;
-        descriptionText = backupText;
         //backend
         enabled = true;
         canICraft = true;

@@ -137,7 +137,6 @@ public class GatherHandler: MonoBehaviour
 		// keep running while it is disabled.
 		enabled = false;
 		canIGather = false;
-		Text backupText = descriptionText;
 		// The wait is split into four equal steps, one per dot. With the default 6 seconds, each
 		// step lasts 1.5 seconds.
 		float timeDivided = time/4;
@@ -152,7 +151,6 @@ public class GatherHandler: MonoBehaviour
 		yield return new WaitForSeconds(timeDivided);
 		// Once enabled is set back, the next Update restores the button's usual label.
 		gameOBJ.GetComponent<Button>().interactable = true;
-		descriptionText = backupText;
 		enabled = true;
 		canIGather = true;
 		// Counted when the wait finishes, not when the button is clicked.
