@@ -39,8 +39,8 @@ public class DungeonHandler : MonoBehaviour
 
     float decimalValue;
 
-    GameObject tempOBJ;
-    GameObject tempAttackOBJ;
+    GameObject usePotionOBJ;
+    GameObject dungeonAttackOBJ;
 
     public GameObject activePanel;
     public GameObject gameOverPanel;
@@ -55,8 +55,8 @@ public class DungeonHandler : MonoBehaviour
         activePanel.SetActive(true);
         // The panel is switched on only for these lookups, because FindWithTag skips inactive
         // objects, and switched off again right after.
-        tempOBJ = GameObject.FindWithTag("Use Potion");
-        tempAttackOBJ = GameObject.FindWithTag("Dungeon Attack");
+        usePotionOBJ = GameObject.FindWithTag("Use Potion");
+        dungeonAttackOBJ = GameObject.FindWithTag("Dungeon Attack");
         activePanel.SetActive(false);
     }
     
@@ -83,20 +83,20 @@ public class DungeonHandler : MonoBehaviour
 
         if(craftHandler.potionQty < 1 || damageReceived < 1)
         {
-            tempOBJ.GetComponent<Button>().interactable = false;
+            usePotionOBJ.GetComponent<Button>().interactable = false;
         }
         else
         {
-            tempOBJ.GetComponent<Button>().interactable = true;
+            usePotionOBJ.GetComponent<Button>().interactable = true;
         }
 
         if(armyCount < 1 || armyAtk < 1)
         {
-            tempAttackOBJ.GetComponent<Button>().interactable = false;
+            dungeonAttackOBJ.GetComponent<Button>().interactable = false;
         }
         else
         {
-            tempAttackOBJ.GetComponent<Button>().interactable = true;
+            dungeonAttackOBJ.GetComponent<Button>().interactable = true;
         }
 
         // Zero means game over here, and one means play on; this is the value that Load gives when
